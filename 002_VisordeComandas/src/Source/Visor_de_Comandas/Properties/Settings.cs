@@ -1,0 +1,8 @@
+namespace VwComandas.Properties {
+    
+    internal sealed partial class Settings {
+        
+        public Settings() {
+        }
+    }
+}
