@@ -43,6 +43,7 @@ namespace VwComandas
             // flWatch
             // 
             this.flWatch.EnableRaisingEvents = true;
+            this.flWatch.Filter = "*.txt";
             this.flWatch.SynchronizingObject = this;
             this.flWatch.Created += new System.IO.FileSystemEventHandler(this.flWatch_Created);
             // 

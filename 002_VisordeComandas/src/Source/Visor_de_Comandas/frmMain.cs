@@ -18,7 +18,7 @@ namespace VwComandas
         {
             try
             {
-                FileInfo nuevo = new FileInfo(flWatch.Path + "\\" + e.Name);
+                FileInfo nuevo = new FileInfo(Path.Combine(flWatch.Path, e.Name));
                 lstArchivos.Add(nuevo);
                 calcmaxpage();
                 if (currentPage == MaxPage)
@@ -297,7 +297,7 @@ namespace VwComandas
 
             
 
-            if (makepath(Properties.Settings.Default.vPath + "\\doitFolder"))
+            if (makepath(Path.Combine(Properties.Settings.Default.vPath, "doitFolder")))
             {
                 string sname = gselfilename();
                 if (sname == "")
@@ -306,7 +306,7 @@ namespace VwComandas
                 {
                     if (f.Name == sname)
                     {
-                        f.MoveTo(Properties.Settings.Default.vPath + "\\doitFolder\\" + f.Name);
+                        f.MoveTo(Path.Combine(Properties.Settings.Default.vPath, "doitFolder", f.Name));
                         lstArchivos.Remove(f);
                         calcmaxpage();
                         if (currentPage > MaxPage)
