@@ -41,6 +41,9 @@ public class VisorTests : IDisposable
 
     public void Dispose()
     {
+        // the watcher stops, and what it has seen already is handled while the folder is still there
+        ((FileSystemWatcher)typeof(frmMain).GetField("flWatch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).EnableRaisingEvents = false;
+        Application.DoEvents();
         form.Dispose();
         Directory.Delete(dir, true);
     }
@@ -73,6 +76,20 @@ public class VisorTests : IDisposable
         File.WriteAllText(Path.Combine(dir, "orden2.txt"), "Mesa 2");
         PumpUntil(() => Shown().Length == 2);
         Assert.Equal(new[] { "Mesa 1", "Mesa 2" }, Shown());
+
+        // one that its writer still holds cannot be read yet: that is reported, not dropped
+        bool reported = false;
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+        closer.Tick += (s, e) =>
+        {
+            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o != form);
+            if (f != null) { reported = true; f.Close(); }
+        };
+        closer.Start();
+        using (new FileStream(Path.Combine(dir, "orden3.txt"), FileMode.CreateNew, FileAccess.Write, FileShare.None))
+            PumpUntil(() => reported);
+        closer.Stop();
+        Assert.True(reported);
     }
 
     [Fact]

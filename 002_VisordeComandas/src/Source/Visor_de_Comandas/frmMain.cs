@@ -32,7 +32,8 @@ namespace VwComandas
                     showpage();
                 }
             }
-            catch(System.Exception){}
+            catch (System.Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
 
         private void cmdConfig_Click(object sender, EventArgs e)
