@@ -37,7 +37,7 @@ public class DBAccessInfoTests : IDisposable
     }
 
     [Fact]
-    public void SaveInsertsAndLoadReadsBackWithThePasswordEncrypted()
+    public void SaveInsertsAndLoadReadsBackWithThePasswordStoredEncrypted()
     {
         cDBAccessInfo saved = Saved();
         Assert.True(saved.Sys_pk > 0);
@@ -46,8 +46,9 @@ public class DBAccessInfoTests : IDisposable
         Assert.Equal(saved.Sys_pk, info.Sys_pk);
         Assert.Equal(new object[] { "srv", "sa", "ventas", 1, 0, "notas", "ventas1" },
             new object[] { info.Server, info.UserID, info.Database, info.AuthMode, info.PersistSecurityInfo, info.Notas, info.ID });
-        Assert.Equal(info.encriptar("secreto"), info.pwd);
-        Assert.NotEqual("secreto", info.pwd);
+        Assert.Equal("secreto", info.pwd);
+        object affected;
+        Assert.Equal(info.encriptar("secreto"), cnn.Execute("select pwd from utdbaccessinfo", out affected, -1).Fields["pwd"].Value);
     }
 
     [Fact]
@@ -65,13 +66,19 @@ public class DBAccessInfoTests : IDisposable
         Assert.True(info.save(cnn), info.lastErrorDescription);
         cDBAccessInfo after = Load(cnn);
         Assert.Equal("otro", after.Server);
-        Assert.Equal(info.encriptar("nueva"), after.pwd);
+        Assert.Equal("nueva", after.pwd);
 
         // without a new password, authmode 0 keeps the stored one
         after.pwd = "";
         after.AuthMode = 0;
         Assert.True(after.save(cnn), after.lastErrorDescription);
-        Assert.Equal(info.encriptar("nueva"), Load(cnn).pwd);
+        Assert.Equal("nueva", Load(cnn).pwd);
+
+        // a loaded record saved again keeps its password
+        after = Load(cnn);
+        after.pwdActual = "nueva";
+        Assert.True(after.save(cnn), after.lastErrorDescription);
+        Assert.Equal("nueva", Load(cnn).pwd);
     }
 
     [Fact]

@@ -24,7 +24,7 @@ class Program
         leido.pwdActual = "secreto";
         Console.WriteLine("save con pwdActual correcta: " + leido.save(cnn));
         leido.load("ventas1", cnn);
-        Console.WriteLine("  pwd=" + leido.pwd + " (encriptar(\"nueva\")=" + leido.encriptar("nueva") + ")");
+        Console.WriteLine("  pwd=" + leido.pwd);
 
         Console.WriteLine("delete: " + leido.delete(cnn));
         Console.WriteLine("load ventas1 tras delete: " + new cDBAccessInfo().load("ventas1", cnn));

@@ -117,7 +117,7 @@ namespace dbAccessInfo
                         {
                             Server = Convert.ToString(rs.Fields["server"].Value);
                             UserID = Convert.ToString(rs.Fields["userid"].Value);
-                            pwd = Convert.ToString(rs.Fields["pwd"].Value);
+                            pwd = desencriptar(Convert.ToString(rs.Fields["pwd"].Value));
                             Database = Convert.ToString(rs.Fields["db"].Value);
                             AuthMode = Convert.ToInt32(rs.Fields["authmode"].Value);
                             PersistSecurityInfo = Convert.ToInt32(rs.Fields["persistsecurity"].Value);
