@@ -32,7 +32,7 @@ namespace VwComandas
             this.cmdMenos = new System.Windows.Forms.Button();
             this.cmdMas = new System.Windows.Forms.Button();
             this.cmdConfig = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdSalir = new System.Windows.Forms.Button();
             this.lblPages = new System.Windows.Forms.Label();
             this.cmdRefresh = new System.Windows.Forms.Button();
             this.cmdDoIt = new System.Windows.Forms.Button();
@@ -82,16 +82,16 @@ namespace VwComandas
             this.cmdConfig.UseVisualStyleBackColor = true;
             this.cmdConfig.Click += new System.EventHandler(this.cmdConfig_Click);
             // 
-            // button1
+            // cmdSalir
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.button1.Location = new System.Drawing.Point(12, 348);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(90, 44);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "Salir";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.cmdSalir.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cmdSalir.Location = new System.Drawing.Point(12, 348);
+            this.cmdSalir.Name = "cmdSalir";
+            this.cmdSalir.Size = new System.Drawing.Size(90, 44);
+            this.cmdSalir.TabIndex = 3;
+            this.cmdSalir.Text = "Salir";
+            this.cmdSalir.UseVisualStyleBackColor = true;
+            this.cmdSalir.Click += new System.EventHandler(this.cmdSalir_Click);
             // 
             // lblPages
             // 
@@ -149,7 +149,7 @@ namespace VwComandas
             this.Controls.Add(this.cmdDoIt);
             this.Controls.Add(this.cmdRefresh);
             this.Controls.Add(this.lblPages);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.cmdSalir);
             this.Controls.Add(this.cmdConfig);
             this.Controls.Add(this.cmdMenos);
             this.Controls.Add(this.cmdMas);
@@ -173,7 +173,7 @@ namespace VwComandas
         private System.Windows.Forms.Button cmdConfig;
         private int currentPage = 0;
         private int MaxPage = 0;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdSalir;
         private System.Windows.Forms.Label lblPages;
         private System.Windows.Forms.Button cmdRefresh;
         private System.Windows.Forms.Button cmdDoIt;

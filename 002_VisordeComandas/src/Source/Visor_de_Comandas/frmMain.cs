@@ -240,7 +240,7 @@ namespace VwComandas
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdSalir_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -300,7 +300,7 @@ namespace VwComandas
 
             if (makepath(Path.Combine(Properties.Settings.Default.vPath, "doitFolder")))
             {
-                string sname = gselfilename();
+                string sname = getselfilename();
                 if (sname == "")
                     return;
                 foreach (FileInfo f in lstArchivos)
@@ -319,7 +319,7 @@ namespace VwComandas
             }
         }
 
-        private string gselfilename()
+        private string getselfilename()
         {
         //retorna el nombre del archivo(el tag del text que contiene)
         //que esta seleccionado
