@@ -42,7 +42,6 @@ namespace dbAccessInfo
             objrij.BlockSize = 256;
             //Creacion de variable a desencriptar
             byte[] dataclave = Convert.FromBase64String(clavecifrada);
-            byte[] plaindata = new byte[dataclave.Length];
             MemoryStream memorystream = new MemoryStream(dataclave);
             CryptoStream crystream = new CryptoStream(memorystream,
                 objrij.CreateDecryptor(key, iv),
@@ -106,9 +105,9 @@ namespace dbAccessInfo
                 //se usa el sys_pk con el que se le ha asignado
                 sql = "select sys_pk, server, userid, pwd, db, authmode, persistsecurity, notas, id from utdbaccessinfo where id='" + sqltexto(strid) + "'";
 
-                object refvalue1;
+                object recordsAffected;
                 ADODB.Recordset rs;
-                rs = ((ADODB._Connection)(ADODB.Connection)adocnn).Execute(sql, out refvalue1, -1);
+                rs = ((ADODB.Connection)adocnn).Execute(sql, out recordsAffected, -1);
                 if (rs != null)
                 {
                     if (rs.State == (int)ADODB.ObjectStateEnum.adStateOpen)
@@ -147,7 +146,7 @@ namespace dbAccessInfo
         {
             try
             {
-                object refvalue1;
+                object recordsAffected;
                 string sql = "";
                 //si pk>0, hay que actualizar
                 if (Sys_pk > 0)
@@ -156,7 +155,7 @@ namespace dbAccessInfo
                     {
                         sql = "select pwd from utdbaccessinfo where sys_pk=" + Sys_pk;
                         ADODB.Recordset rsd;
-                        rsd = ((ADODB._Connection)(ADODB.Connection)adocnn).Execute(sql, out refvalue1, -1);
+                        rsd = ((ADODB.Connection)adocnn).Execute(sql, out recordsAffected, -1);
                         if (rsd != null)
                         {
                             if (rsd.State == (int)ADODB.ObjectStateEnum.adStateOpen)
@@ -201,13 +200,13 @@ namespace dbAccessInfo
                         sqltexto(Server) + "','" + sqltexto(UserID) + "','" + encriptar(pwd) + "','" + sqltexto(Database) + "'," + AuthMode + "," +
                         PersistSecurityInfo + ",'" + sqltexto(Notas) + "','" + sqltexto(ID) + "')";
                 }
-                ((ADODB._Connection)(ADODB.Connection)adocnn).Execute(sql, out refvalue1, -1);
+                ((ADODB.Connection)adocnn).Execute(sql, out recordsAffected, -1);
 
                 if (Sys_pk == 0)
                 {
                     sql = "select sys_pk from utdbaccessinfo where id='" + sqltexto(ID) + "'";
                     ADODB.Recordset rs;
-                    rs = ((ADODB._Connection)(ADODB.Connection)adocnn).Execute(sql, out refvalue1, -1);
+                    rs = ((ADODB.Connection)adocnn).Execute(sql, out recordsAffected, -1);
                     this.inpk = Convert.ToInt32(rs.Fields["sys_pk"].Value);
                 }
 
@@ -223,13 +222,12 @@ namespace dbAccessInfo
 
         public bool delete(object adocnn)
         {
-            ADODB.Recordset ins = new ADODB.Recordset();
             try
             {
                 string sql;
                 sql = "delete from utdbaccessinfo where Sys_PK=" + this.Sys_pk.ToString();
-                object refvalue1;
-                ((ADODB._Connection)(ADODB.Connection)adocnn).Execute(sql, out refvalue1, -1);
+                object recordsAffected;
+                ((ADODB.Connection)adocnn).Execute(sql, out recordsAffected, -1);
                 return true;
             }
             catch (Exception e)

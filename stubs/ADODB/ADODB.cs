@@ -14,12 +14,7 @@ namespace ADODB
         adStateOpen = 1
     }
 
-    public interface _Connection
-    {
-        Recordset Execute(string CommandText, out object RecordsAffected, int Options);
-    }
-
-    public class Connection : _Connection
+    public class Connection
     {
         OdbcConnection cnn;
 
