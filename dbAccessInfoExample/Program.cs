@@ -2,7 +2,7 @@ using System;
 using dbAccessInfo;
 
 // Ejemplo: guarda, carga, cambia la contraseña y borra un registro de utdbaccessinfo
-// en la base SQLite que se indica (la tabla creada con ../src/utdbaccessinfo.sql).
+// en la base SQLite que se indica (la tabla creada con ../dbAccessInfo/utdbaccessinfo.sql).
 class Program
 {
     static void Main(string[] args)
