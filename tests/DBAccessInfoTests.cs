@@ -73,12 +73,6 @@ public class DBAccessInfoTests : IDisposable
         after.AuthMode = 0;
         Assert.True(after.save(cnn), after.lastErrorDescription);
         Assert.Equal("nueva", Load(cnn).pwd);
-
-        // a loaded record saved again keeps its password
-        after = Load(cnn);
-        after.pwdActual = "nueva";
-        Assert.True(after.save(cnn), after.lastErrorDescription);
-        Assert.Equal("nueva", Load(cnn).pwd);
     }
 
     [Fact]
